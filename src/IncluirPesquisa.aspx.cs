@@ -28,10 +28,6 @@ namespace Pesquisa_Digital
 
             novoContato.BancoCond = txtBancoCond.Text;
             novoContato.BancoLoc = txtbancoContrato.Text;
-            // A blank box gives 0; any other non-numeric text makes int.Parse throw before the try
-            // block, so the error message is never shown.
-            novoContato.Qtd_Imoveis = txtQtdImoveis.Text == "" ? 0 : int.Parse(txtQtdImoveis.Text);
-            novoContato.Qtd_Contratos = txtQtdCond.Text == "" ? 0 : int.Parse(txtQtdCond.Text);
             novoContato.SW_Gestao = txtSwGestao.Text;
             novoContato.SW_Locacao = txtSwContrato.Text;
             novoContato.SW_Oferta = txtSwOferta.Text;
@@ -61,6 +57,10 @@ namespace Pesquisa_Digital
 
             try
             {
+                // A blank box gives 0; any other non-numeric text makes int.Parse throw, and the
+                // message is shown below.
+                novoContato.Qtd_Imoveis = txtQtdImoveis.Text == "" ? 0 : int.Parse(txtQtdImoveis.Text);
+                novoContato.Qtd_Contratos = txtQtdCond.Text == "" ? 0 : int.Parse(txtQtdCond.Text);
                 // Response.Redirect ends the response with a ThreadAbortException; the catch below
                 // would briefly see it, then the redirect still proceeds.
                 novoContatoDAL.incluirContato(novoContato);
@@ -68,7 +68,6 @@ namespace Pesquisa_Digital
             }
             catch (Exception ex)
             {
-                // Only database failures reach this label, since parsing happens outside the try.
                 lblMsg.Text = "Error -> " + ex.Message;
             }
         

@@ -60,8 +60,7 @@ namespace Pesquisa_Digital
                     pesquisa.Email = dr["email"].ToString();
                     pesquisa.CEP = dr["CEP"].ToString();
                     pesquisa.Endereco = dr["Endereco"].ToString();
-                    // Site is filled from the Endereco column.
-                    pesquisa.Site = dr["Endereco"].ToString();
+                    pesquisa.Site = dr["Site"].ToString();
                     return pesquisa;
                 }
                 else
