@@ -1,7 +1,7 @@
 <%@ Page Language="C#" %>
 <!DOCTYPE html>
 <html>
-<head><title>Pesquisa Digital</title><link rel="stylesheet" href="components.css" /></head>
+<head><meta charset="utf-8" /><title>Pesquisa Digital</title><link rel="stylesheet" href="components.css" /></head>
 <body>
     <h1>Pesquisa Digital</h1>
     <p>Pesquisa gravada com sucesso. Obrigado!</p>

@@ -3,6 +3,7 @@
 <!DOCTYPE html>
 <html>
 <head id="Head1" runat="server">
+    <meta charset="utf-8" />
     <title>Pesquisa Digital</title>
     <link id="style_components" runat="server" rel="stylesheet" href="components.css" />
 </head>
