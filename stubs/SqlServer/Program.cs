@@ -3,7 +3,7 @@
 // that Mono's System.Data.SqlClient uses for Pesquisa_DAL (PRELOGIN, LOGIN7, RPC with nvarchar and
 // int parameters) and accepts any login: it has no sign-in.
 // Usage: SqlServer [db/Pesquisa.sql]; the environment variable PESQUISA_PG holds the Npgsql
-// connection string.
+// connection string (servicos.sh sets it, beside the password that it gives PostgreSQL).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,8 +26,7 @@ namespace Pesquisa_Digital
 
         public static async Task Main(string[] args)
         {
-            banco = NpgsqlDataSource.Create(Environment.GetEnvironmentVariable("PESQUISA_PG")
-                ?? "Host=localhost;Username=postgres;Password=postgres;Database=postgres");
+            banco = NpgsqlDataSource.Create(Environment.GetEnvironmentVariable("PESQUISA_PG"));
             // SQL Server has the schema dbo built in; each batch that is not a procedure runs once,
             // and a table that exists already is kept.
             await banco.CreateCommand("CREATE SCHEMA IF NOT EXISTS dbo").ExecuteNonQueryAsync();
